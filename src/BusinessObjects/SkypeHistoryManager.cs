@@ -311,22 +311,8 @@ group by c.Id, c.SkypeName, c.FullName";
         {
             IList<String> pathes = new List<String>();            
 
-            // Time filter applies only when a start is given and it precedes the end; otherwise
-            // the range is ignored.
-            Boolean usesTimeFilter = timeStart > DateTime.MinValue && timeStart < timeEnd;
-            
-            var sql = DEF_SQL_COMMAND_DELETE_CHATS_DBPATH_HISTORY;
-            var sqlConditions = String.Empty;
+            var sql = DEF_SQL_COMMAND_DELETE_CHATS_DBPATH_HISTORY + getSqlConditions(DEF_SQL_COMMAND_DELETE_CHATS_HISTORY, skypeName, timeStart, timeEnd);
 
-            if (skypeName != null && DEF_SQL_COMMAND_DELETE_HISTORY_CONDITION_CONTACT_NAME.Keys.Contains(DEF_SQL_COMMAND_DELETE_CHATS_HISTORY))
-                sqlConditions += (String.IsNullOrEmpty(sqlConditions) ? String.Empty : DEF_SQL_AND) + "(" + String.Format(DEF_SQL_COMMAND_DELETE_HISTORY_CONDITION_CONTACT_NAME[DEF_SQL_COMMAND_DELETE_CHATS_HISTORY], skypeName.Replace("'", "''")) + ")";
-
-            if (usesTimeFilter)
-                sqlConditions += (String.IsNullOrEmpty(sqlConditions) ? String.Empty : DEF_SQL_AND) + "(" +  String.Format(DEF_SQL_COMMAND_DELETE_HISTORY_CONDITION_TIMESTAMP[DEF_SQL_COMMAND_DELETE_CHATS_HISTORY], timeStart, timeEnd) + ")";
-            
-            // With no conditions the query returns the file names of all chats.
-            sql += String.IsNullOrEmpty(sqlConditions) ? String.Empty : (DEF_SQL_WHERE + String.Format(DEF_SQL_COMMAND_DELETE_HISTORY_CONDITIONS[DEF_SQL_COMMAND_DELETE_CHATS_HISTORY], sqlConditions));
-            
             SQLiteDataAdapter adapter = null;
             DataTable cacheTable = new DataTable();
 
@@ -359,6 +345,28 @@ group by c.Id, c.SkypeName, c.FullName";
             }
             
             return pathes;
+        }
+
+        /// <summary>
+        /// The where clause that limits a delete statement, or its select of chat file names, to
+        /// the contact and the time range, each in brackets.
+        /// </summary>
+        private static String getSqlConditions(String sqlCommand, String skypeName, DateTime timeStart, DateTime timeEnd)
+        {
+            // Time filter applies only when a start is given and it precedes the end; otherwise
+            // the range is ignored.
+            Boolean usesTimeFilter = timeStart > DateTime.MinValue && timeStart < timeEnd;
+            
+            var sqlConditions = String.Empty;
+
+            if (skypeName != null && DEF_SQL_COMMAND_DELETE_HISTORY_CONDITION_CONTACT_NAME.Keys.Contains(sqlCommand))
+                sqlConditions += (String.IsNullOrEmpty(sqlConditions) ? String.Empty : DEF_SQL_AND) + "(" + String.Format(DEF_SQL_COMMAND_DELETE_HISTORY_CONDITION_CONTACT_NAME[sqlCommand], skypeName.Replace("'", "''")) + ")";
+
+            if (usesTimeFilter)
+                sqlConditions += (String.IsNullOrEmpty(sqlConditions) ? String.Empty : DEF_SQL_AND) + "(" +  String.Format(DEF_SQL_COMMAND_DELETE_HISTORY_CONDITION_TIMESTAMP[sqlCommand], timeStart, timeEnd) + ")";
+            
+            // With no conditions the statement takes every row of its table.
+            return String.IsNullOrEmpty(sqlConditions) ? String.Empty : (DEF_SQL_WHERE + String.Format(DEF_SQL_COMMAND_DELETE_HISTORY_CONDITIONS[sqlCommand], sqlConditions));
         }
 
         /// <summary>

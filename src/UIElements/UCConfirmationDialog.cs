@@ -193,6 +193,7 @@ namespace DeleteSkypeHistory.UIElements
             {
                 CloseSkypeForm form = new CloseSkypeForm("Delete Skype History", Resources.MainIcon, data.SkypeLogin);
                 DialogResult result = form.ShowDialog();
+                form.Dispose();
                 if (result == DialogResult.OK)
                 {
                     // Checks again after each OK. This repeats until the database is unlocked or

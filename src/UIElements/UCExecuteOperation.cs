@@ -112,6 +112,7 @@ namespace DeleteSkypeHistory.UIElements
                                                                         Resources.MainIcon); 
                 
                 frmReportErrors.ShowDialog();
+                frmReportErrors.Dispose();
             }                        
         }
 

@@ -19,16 +19,14 @@ namespace DeleteSkypeHistory
         {
             // Hooked before anything touches System.Data.SQLite so the resolver can choose the
             // native build.
-            AppDomain currentDomain = AppDomain.CurrentDomain;
-            currentDomain.AssemblyResolve += currentDomain_AssemblyResolve;
+            AppDomain.CurrentDomain.AssemblyResolve += currentDomain_AssemblyResolve;
 
             Application.ThreadException += Application_ThreadException;
-            AppDomain.CurrentDomain.UnhandledException += (CurrentDomain_UnhandledException);
+            AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
 
             // Stops before the wizard runs if any required file is missing, so no usage entry is
             // written in that case.
-            var assembliesAreValid = ValidatePresentanceOfAssemblies();
-            if (assembliesAreValid)
+            if (ValidatePresentanceOfAssemblies())
             {
                 UsageLogWriter.Instance.AppendNewLogEntry();
 
@@ -84,8 +82,7 @@ namespace DeleteSkypeHistory
             {
                  String pathSQlLibrary = Path.Combine(Environment.CurrentDirectory, "Native");
 
-                 var ver = Environment.Version;
-                 switch (ver.Major)
+                 switch (Environment.Version.Major)
                  {
                      case 2:
                          pathSQlLibrary = Path.Combine(pathSQlLibrary, @"v2");
@@ -105,8 +102,7 @@ namespace DeleteSkypeHistory
                     pathSQlLibrary = Path.Combine(pathSQlLibrary, @"32");                
                 
                 pathSQlLibrary = Path.Combine(pathSQlLibrary, @"System.Data.SQLite.DLL");
-                var value = Assembly.LoadFrom(pathSQlLibrary);
-                return value;
+                return Assembly.LoadFrom(pathSQlLibrary);
 
             }
 

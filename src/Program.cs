@@ -130,8 +130,8 @@ namespace DeleteSkypeHistory
             var errorForm = new Core.UI.ErrorReportForm(
                 e,
                 ActivationManager.Instance.IsLicensed(),
-                "http://product-site.example/senderror.php",
-                "http://product-site.example/",
+                WebSiteHelper.DEF_SEND_ERROR_URL,
+                WebSiteHelper.DEF_HOME_URL,
                 UsageLogWriter.Instance,
                 "Delete Skype History",
                 Properties.Resources.MainIcon);

@@ -3,8 +3,7 @@ using System;
 namespace DeleteSkypeHistory.BusinessObjects
 {
     /// <summary>
-    /// Site addresses for the product pages; the error report URLs in Program repeat two of these
-    /// values as literals.
+    /// Site addresses for the product pages.
     /// </summary>
     public class WebSiteHelper
     {

@@ -27,10 +27,10 @@ namespace DeleteSkypeHistory.UIElements
         /// </summary>
         public void InitializeControl(DataStorage data)
         {
-            Font fontS = RichTextBoxFormatter.CreateFont("Microsoft Sans Serif", 9.0f, FontStyle.Regular);
-            Font fontN = RichTextBoxFormatter.CreateFont("Microsoft Sans Serif", 10.0f, FontStyle.Regular);
-            Font fontB = RichTextBoxFormatter.CreateFont("Microsoft Sans Serif", 10.0f, FontStyle.Bold);
-            Font fontF = RichTextBoxFormatter.CreateFont("Microsoft Sans Serif", 8.5f, FontStyle.Regular);
+            Font regularFont = RichTextBoxFormatter.CreateFont(RichTextBoxFormatter.DEFAULT_FONT_NAME, RichTextBoxFormatter.FONT_SIZE_DEFAULT, FontStyle.Regular);
+            Font regularFontBig = RichTextBoxFormatter.CreateFont(RichTextBoxFormatter.DEFAULT_FONT_NAME, RichTextBoxFormatter.FONT_SIZE_BIG, FontStyle.Regular);
+            Font boldFontBig = RichTextBoxFormatter.CreateFont(RichTextBoxFormatter.DEFAULT_FONT_NAME, RichTextBoxFormatter.FONT_SIZE_BIG, FontStyle.Bold);
+            Font smallFont = RichTextBoxFormatter.CreateFont(RichTextBoxFormatter.DEFAULT_FONT_NAME, RichTextBoxFormatter.FONT_SIZE_SMALL, FontStyle.Regular);
             try
             {
                 // The success report below is written once this call returns without throwing. An
@@ -41,24 +41,24 @@ namespace DeleteSkypeHistory.UIElements
                 // the error text is appended to whatever the box already held.
                 rtbText.Clear();
 
-                RichTextBoxFormatter.Append(rtbText, "Skype account: ", fontN, Color.Black);
-                RichTextBoxFormatter.AppendNewLine(rtbText, data.SkypeLogin.ToString(), fontB, Color.Black);
+                RichTextBoxFormatter.Append(rtbText, "Skype account: ", regularFontBig, Color.Black);
+                RichTextBoxFormatter.AppendNewLine(rtbText, data.SkypeLogin.ToString(), boldFontBig, Color.Black);
                 // CreatedBackup is set by ExecuteOperation only when CreateBackup is true, so it
                 // is read under the same condition.
                 if (data.CreateBackup)
                 {
-                    RichTextBoxFormatter.Append(rtbText, "The backup has been created successfully: ", fontS, Color.DimGray);
-                    RichTextBoxFormatter.AppendNewLine(rtbText, string.Format("{0}", data.CreatedBackup.CreationDate), fontF, Color.DimGray);
+                    RichTextBoxFormatter.Append(rtbText, "The backup has been created successfully: ", regularFont, Color.DimGray);
+                    RichTextBoxFormatter.AppendNewLine(rtbText, string.Format("{0}", data.CreatedBackup.CreationDate), smallFont, Color.DimGray);
                 }                
                 RichTextBoxFormatter.AppendNewLine(rtbText);
 
                 switch (data.Operation)
                 {
                     case OperationType.DeleteSelected:
-                        RichTextBoxFormatter.AppendNewLine(rtbText, "The conversation history for the following contact(s) has been deleted succefully:", fontN, Color.Black);
+                        RichTextBoxFormatter.AppendNewLine(rtbText, "The conversation history for the following contact(s) has been deleted succefully:", regularFontBig, Color.Black);
                         foreach (SkypeContact contact in data.ContactsToDelete)
                         {
-                            RichTextBoxFormatter.AppendNewLine(rtbText, string.Format("    {0} ({1})", contact.FullName, contact.SkypeName), fontF, Color.DimGray);
+                            RichTextBoxFormatter.AppendNewLine(rtbText, string.Format("    {0} ({1})", contact.FullName, contact.SkypeName), smallFont, Color.DimGray);
                         }
 
                         // The range shown is the same StartTime and EndTime that ExecuteOperation
@@ -67,39 +67,39 @@ namespace DeleteSkypeHistory.UIElements
                         {
                             RichTextBoxFormatter.AppendNewLine(rtbText);
 
-                            RichTextBoxFormatter.AppendNewLine(rtbText, "Only messages in the following time range have been removed:", fontS, Color.Black);
-                            RichTextBoxFormatter.AppendNewLine(rtbText, string.Format("    '{0:f}'  -  '{1:f}'", data.StartTime, data.EndTime), fontS, Color.DimGray);
+                            RichTextBoxFormatter.AppendNewLine(rtbText, "Only messages in the following time range have been removed:", regularFont, Color.Black);
+                            RichTextBoxFormatter.AppendNewLine(rtbText, string.Format("    '{0:f}'  -  '{1:f}'", data.StartTime, data.EndTime), regularFont, Color.DimGray);
                         }
                         break;
                     case OperationType.DeleteAll:
-                        RichTextBoxFormatter.AppendNewLine(rtbText, "The conversation history for all contacts has been deleted succefully", fontN, Color.Black);
+                        RichTextBoxFormatter.AppendNewLine(rtbText, "The conversation history for all contacts has been deleted succefully", regularFontBig, Color.Black);
                         if (data.FilterByTimeRange)
                         {
                             RichTextBoxFormatter.AppendNewLine(rtbText);
 
-                            RichTextBoxFormatter.AppendNewLine(rtbText, "Only messages in the following time range have been removed:", fontS, Color.Black);
-                            RichTextBoxFormatter.AppendNewLine(rtbText, string.Format("    '{0:f}'  -  '{1:f}'", data.StartTime, data.EndTime), fontS, Color.DimGray);
+                            RichTextBoxFormatter.AppendNewLine(rtbText, "Only messages in the following time range have been removed:", regularFont, Color.Black);
+                            RichTextBoxFormatter.AppendNewLine(rtbText, string.Format("    '{0:f}'  -  '{1:f}'", data.StartTime, data.EndTime), regularFont, Color.DimGray);
                         }
                         break;
                     case OperationType.Restore:
-                        RichTextBoxFormatter.AppendNewLine(rtbText, "The conversation history has been successfully restored from the selected backup:", fontN, Color.Black);
-                        RichTextBoxFormatter.AppendNewLine(rtbText, string.Format("    Backup file creation time: {0}", data.BackupToRestore.CreationDate), fontF, Color.DimGray);
+                        RichTextBoxFormatter.AppendNewLine(rtbText, "The conversation history has been successfully restored from the selected backup:", regularFontBig, Color.Black);
+                        RichTextBoxFormatter.AppendNewLine(rtbText, string.Format("    Backup file creation time: {0}", data.BackupToRestore.CreationDate), smallFont, Color.DimGray);
                         break;
                 }
                 RichTextBoxFormatter.AppendNewLine(rtbText);
                 RichTextBoxFormatter.AppendNewLine(rtbText);
-                RichTextBoxFormatter.AppendNewLine(rtbText, "Thank you for using Delete Skype History applicaton", fontS, Color.Black);
-                RichTextBoxFormatter.AppendNewLine(rtbText, "Please visit the applicaton web-site for news: http://app-website.example/", fontS, Color.Black);
+                RichTextBoxFormatter.AppendNewLine(rtbText, "Thank you for using Delete Skype History applicaton", regularFont, Color.Black);
+                RichTextBoxFormatter.AppendNewLine(rtbText, "Please visit the applicaton web-site for news: http://app-website.example/", regularFont, Color.Black);
                 RichTextBoxFormatter.AppendNewLine(rtbText);
-                RichTextBoxFormatter.AppendNewLine(rtbText, "Please click \"Close\" button to exit", fontS, Color.DimGray);
+                RichTextBoxFormatter.AppendNewLine(rtbText, "Please click \"Close\" button to exit", regularFont, Color.DimGray);
             }
             catch (Exception ex)
             {
-                RichTextBoxFormatter.AppendNewLine(rtbText, "Delete Skype History has encountered a problem", fontN, Color.DarkRed);
-                RichTextBoxFormatter.AppendNewLine(rtbText, "We are sorry for the inconvenience", fontN, Color.DimGray);
-                RichTextBoxFormatter.AppendNewLine(rtbText, "Please leave your comments: http://app-website.example/contact.php", fontN, Color.DimGray);
+                RichTextBoxFormatter.AppendNewLine(rtbText, "Delete Skype History has encountered a problem", regularFontBig, Color.DarkRed);
+                RichTextBoxFormatter.AppendNewLine(rtbText, "We are sorry for the inconvenience", regularFontBig, Color.DimGray);
+                RichTextBoxFormatter.AppendNewLine(rtbText, "Please leave your comments: http://app-website.example/contact.php", regularFontBig, Color.DimGray);
                 RichTextBoxFormatter.AppendNewLine(rtbText);
-                RichTextBoxFormatter.AppendNewLine(rtbText, "Please click \"Close\" button to exit", fontS, Color.DimGray);
+                RichTextBoxFormatter.AppendNewLine(rtbText, "Please click \"Close\" button to exit", regularFont, Color.DimGray);
 
                 // The error dialog is modal and opens after the error text has been appended, so
                 // that text is already in the box behind it.

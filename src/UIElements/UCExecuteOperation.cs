@@ -35,7 +35,7 @@ namespace DeleteSkypeHistory.UIElements
             {
                 // The success report below is written once this call returns without throwing. An
                 // exception from it goes to the catch block instead.
-                BusyIndicatorForm.ExecuteActionAsync(new OperationDeletage(ExecuteOperation), data);
+                BusyIndicatorForm.ExecuteActionAsync(ExecuteOperation, data);
 
                 // The box is cleared only after the operation call returns. If the call throws,
                 // the error text is appended to whatever the box already held.
@@ -190,8 +190,7 @@ namespace DeleteSkypeHistory.UIElements
         /// </summary>
         private void rtbText_LinkClicked(object sender, LinkClickedEventArgs e)  //open web-page links
         {                    
-            string url = e.LinkText;
-            WebHelper.Instance.OpenWebPage(url, "http://app-website.example/", UsageLogWriter.Instance);
+            WebHelper.Instance.OpenWebPage(e.LinkText, "http://app-website.example/", UsageLogWriter.Instance);
         }
         #endregion
         

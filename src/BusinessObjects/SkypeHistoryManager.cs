@@ -408,9 +408,7 @@ group by c.Id, c.SkypeName, c.FullName";
 
         private static SQLiteConnection createConnection(String pathToSkypeDb)
         {
-            SQLiteConnection connection = new SQLiteConnection(string.Format("Data Source={0}", pathToSkypeDb));
-            
-            return connection;
+            return new SQLiteConnection(string.Format("Data Source={0}", pathToSkypeDb));
         }
         #endregion
     }

@@ -17,7 +17,7 @@ namespace DeleteSkypeHistory.DataObjects
         #region Fields
 
         private OperationType _operation = OperationType.DeleteSelected;
-        private SkypeAccount _skypeLoging = null;
+        private SkypeAccount _skypeLogin = null;
         private List<SkypeContact> _contactsToDelete = new List<SkypeContact>();
         private bool _createBackup = true;
         /// <summary>
@@ -48,17 +48,17 @@ namespace DeleteSkypeHistory.DataObjects
         {
             get
             {
-                return this._skypeLoging;
+                return this._skypeLogin;
             }
             set
             {
                 // Selections are reset only when the account really changes (login name or app
                 // type), so setting the same account again keeps chosen contacts. A null value
                 // throws here once an account is already set.
-                if (this._skypeLoging == null || this._skypeLoging.LoginName != value.LoginName || this._skypeLoging.IsWin8App != value.IsWin8App) 
+                if (this._skypeLogin == null || this._skypeLogin.LoginName != value.LoginName || this._skypeLogin.IsWin8App != value.IsWin8App) 
                 {
                     this._operation = OperationType.DeleteSelected;
-                    this._skypeLoging = value;
+                    this._skypeLogin = value;
                     this._contactsToDelete.Clear();
                     this._createBackup = true;
                     this.BackupToRestore = null;
